@@ -2,7 +2,7 @@ namespace GBox
 {
     class CEzLog
     {
-        string m_fn = "gbox.log";
+        string m_fn = @"\gbox.log";
         string m_path = "";
 
         public CEzLog()

@@ -139,7 +139,7 @@ namespace GBox
         }
         public static bool GetSettings()
         {
-            string iniFile = System.AppDomain.CurrentDomain.BaseDirectory + @"gbox.ini";
+            string iniFile = System.AppDomain.CurrentDomain.BaseDirectory + @"\gbox.ini";
             if (!File.Exists(iniFile))
             {
                 SaveSettings();
@@ -283,7 +283,7 @@ namespace GBox
             s = s + "Invoice3=" + g_bInvoice3.ToString() + "\r\n";
             s = s + "Item3=" + g_bItem3.ToString() + "\r\n";
 
-            string iniFile = System.AppDomain.CurrentDomain.BaseDirectory + @"gbox.ini";
+            string iniFile = System.AppDomain.CurrentDomain.BaseDirectory + @"\gbox.ini";
             File.WriteAllText(iniFile, s);
         }
         public static bool TSIsDigit(string s)
