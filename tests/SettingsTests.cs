@@ -24,6 +24,7 @@ public class SettingsTests
             form.Controls["textBoxInterval"].Text = "";
             ((Button)form.Controls["buttonSave"]).PerformClick();
         }
+        Application.DoEvents();
         Program.g_sServer1 = Program.g_sPassword1 = "";
         Program.g_bVip2 = false;
         Program.GetSettings();
