@@ -216,6 +216,7 @@ namespace GBox
                 ShowMsg("Invalid FTP URL");
                 return false;
             }
+            uri = uri.Replace("ftp://", "");
             int n = uri.IndexOf(":");
             int nPort = 21;
             if (n > 0)
@@ -223,7 +224,6 @@ namespace GBox
                 nPort = int.Parse(uri.Substring(n + 1));
                 uri = uri.Substring(0, n);
             }
-            uri = uri.Replace("ftp://", "");
             string strFile = sFileName;
             OpenFTP ftp = new OpenFTP();
             try
@@ -301,6 +301,7 @@ namespace GBox
                 ShowMsg("Invalid FTP URL");
                 return false;
             }
+            uri = uri.Replace("ftp://", "");
             int n = uri.IndexOf(":");
             int nPort = 21;
             if (n > 0)
@@ -308,7 +309,6 @@ namespace GBox
                 nPort = int.Parse(uri.Substring(n + 1));
                 uri = uri.Substring(0, n);
             }
-            uri = uri.Replace("ftp://", "");
             string strFile = sFileName;
             OpenFTP ftp = new OpenFTP();
             try
@@ -440,6 +440,7 @@ namespace GBox
                 ShowMsg("Invalid FTP URL");
                 return false;
             }
+            uri = uri.Replace("ftp://", "");
             int n = uri.IndexOf(":");
             int nPort = 21;
             if (n > 0)
@@ -447,7 +448,6 @@ namespace GBox
                 nPort = int.Parse(uri.Substring(n + 1));
                 uri = uri.Substring(0, n);
             }
-            uri = uri.Replace("ftp://", "");
             string strFile = sFileName;
             OpenFTP ftp = new OpenFTP();
             try

@@ -78,6 +78,7 @@ public class SyncTests : IDisposable
         File.WriteAllText(Path.Combine(m_activata, "act.txt"), "activata");
         File.WriteAllText(Path.Combine(m_root, "shop1", "item_7.zip"), "items");
         File.WriteAllText(Path.Combine(m_root, "shop1", "MenuButton_7.zip"), "buttons");
+        Program.g_sServer1 = "ftp://" + Program.g_sServer1;
 
         m_service.StartSync();
 
