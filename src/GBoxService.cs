@@ -33,8 +33,14 @@ namespace GBox
         {
             Program.GetSettings();
             timer1.Stop();
-            DoTrigger();
-            timer1.Start();
+            try
+            {
+                DoTrigger();
+            }
+            finally
+            {
+                timer1.Start();
+            }
         }
         private void timer2_Tick(object sender, EventArgs e)
         {

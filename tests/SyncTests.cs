@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using GBox;
 using Xunit;
@@ -104,6 +105,21 @@ public class SyncTests : IDisposable
 
         Assert.True(File.Exists(Path.Combine(m_out, "inv1.txt")));
         Assert.Contains("Connect to 127.0.0.1:" + closed + " falied", File.ReadAllText(Path.Combine(Base, "gbox.log")));
+    }
+
+    [Fact]
+    public void TheTimerRunsOnAfterATickFails()
+    {
+        BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+        typeof(GBoxService).GetMethod("OnStart", flags).Invoke(m_service, new object[] { new string[0] });
+        Program.g_sServer1 = "127.0.0.1:x";
+        Program.SaveSettings();
+        File.WriteAllText(Path.Combine(m_out, "inv1.txt"), "invoice 1");
+
+        Assert.Throws<TargetInvocationException>(() => typeof(GBoxService).GetMethod("timer1_Elapsed", flags).Invoke(m_service, new object[] { null, null }));
+        bool running = ((System.Timers.Timer)typeof(GBoxService).GetField("timer1", flags).GetValue(m_service)).Enabled;
+        m_service.Stop();
+        Assert.True(running);
     }
 
     [Fact]
