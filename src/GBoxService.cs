@@ -150,8 +150,8 @@ namespace GBox
                     {
                         return;
                     }
+                    System.IO.File.Delete(sDest);
                 }
-                System.IO.File.Delete(sDest);
             }
         }
         void ShowMsg(string s)

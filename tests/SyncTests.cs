@@ -100,10 +100,13 @@ public class SyncTests : IDisposable
         int closed = FreePort();
         Program.g_sServer1 = "127.0.0.1:" + closed;
         File.WriteAllText(Path.Combine(m_out, "inv1.txt"), "invoice 1");
+        File.WriteAllText(Path.Combine(m_activata, "act.txt"), "activata");
+        Program.g_bInvoice3 = false;
 
         m_service.StartSync();
 
         Assert.True(File.Exists(Path.Combine(m_out, "inv1.txt")));
+        Assert.Equal("activata", File.ReadAllText(Path.Combine(m_activata, "990001_act.txt")));
         Assert.Contains("Connect to 127.0.0.1:" + closed + " falied", File.ReadAllText(Path.Combine(Base, "gbox.log")));
     }
 
