@@ -19,7 +19,13 @@ namespace GBox
 
                 if (n > 1024 * 100)
                 {
-                    System.IO.File.Delete(m_path);
+                    try
+                    {
+                        System.IO.File.Delete(m_path);
+                    }
+                    catch (System.Exception)
+                    {
+                    }
                 }
             }
 
@@ -31,7 +37,14 @@ namespace GBox
             }
             catch (System.Exception)
             {
-                System.IO.File.AppendAllText(m_path, "EXP!!, retry, msg=" + s);
+                try
+                {
+                    System.Threading.Thread.Sleep(100);
+                    System.IO.File.AppendAllText(m_path, "EXP!!, retry, msg=" + s);
+                }
+                catch (System.Exception)
+                {
+                }
             }
         }
     }

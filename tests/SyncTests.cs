@@ -126,12 +126,16 @@ public class SyncTests : IDisposable
     }
 
     [Fact]
-    public void LogOver100KBIsStartedAfresh()
+    public void LogOver100KBIsStartedAfreshAndALockedLogDoesNotThrow()
     {
         string log = Path.Combine(Base, "gbox.log");
         File.WriteAllText(log, new string('x', 1024 * 100 + 1));
         Program.g_log.Log("fresh");
         Assert.EndsWith(": fresh\r\n", File.ReadAllText(log));
         Assert.True(new FileInfo(log).Length < 100);
+        using (new FileStream(log, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+        {
+            Program.g_log.Log("locked");
+        }
     }
 }
