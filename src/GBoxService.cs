@@ -277,6 +277,7 @@ namespace GBox
                 catch (Exception ex)
                 {
                     ShowMsg("Upload failed, e=" + ex.ToString());
+                    ftp.Disconnect();
                     return false;
                 }
                 nMaxCount--;
@@ -388,6 +389,7 @@ namespace GBox
                 {
                     ShowMsg("Download failed, e=" + ex.ToString());
                     FtpRemoveLocalFile(sFileName);
+                    ftp.Disconnect();
                     return false;
                 }
                 nMaxCount--;
