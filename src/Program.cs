@@ -223,7 +223,7 @@ namespace GBox
                 char n = (char)(s[i] + j);
                 j++;
                 if (j > 7) j = 0;
-                int m = (int)n;
+                int m = n;
                 retVal = retVal + String.Format("{0:D3}", m);
             }
             return retVal;
