@@ -57,8 +57,7 @@ namespace GBox
                 string sFullName = file.FullName;
                 string sName = file.Name;
                 Program.g_log.Log("Found one file:" + sName);
-                bool bSent = false;
-                bSent = SendFile(file.FullName);
+                bool bSent = SendFile(sFullName);
                 if (!bSent) break;
             }
             if (Program.g_bItem1)
